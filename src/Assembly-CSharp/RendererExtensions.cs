@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+public static class RendererExtensions
+{
+    public static Boolean IsVisibleFrom(this Renderer renderer, Camera camera)
+    {
+        Plane[] planes = GeometryUtility.CalculateFrustumPlanes(camera);
+        return GeometryUtility.TestPlanesAABB(planes, renderer.bounds);
+    }
+}
