@@ -11,7 +11,7 @@ public class Move : MonoBehaviour {
 
 	}
 
-	void update () {
+	void Update () {
 		if ( nilai  <2 ) 
 		{
 			
