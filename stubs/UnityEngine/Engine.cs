@@ -61,8 +61,8 @@ public static class GeometryUtility {
 	public static bool TestPlanesAABB (Plane[] planes, Bounds bounds) {
 		foreach (Plane plane in planes) {
 			Vector3 n = plane.normal, c = bounds.center, s = bounds.size;
-			float reach = (Math.Abs (n.x * s.x) + Math.Abs (n.y * s.y) + Math.Abs (n.z * s.z)) / 2;
-			if (n.x * c.x + n.y * c.y + n.z * c.z + plane.distance + reach < 0)
+			float reach = (Math.Abs (n.x * s.x) + Math.Abs (n.y * s.y)) / 2;
+			if (n.x * c.x + n.y * c.y + plane.distance + reach < 0)
 				return false;
 		}
 		return true;
