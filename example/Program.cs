@@ -1,4 +1,4 @@
-// Does the engine's part: builds the levels and plays them from mouse commands on standard input.
+// The engine's part: builds the levels and plays them from standard input.
 using System;
 using System.Globalization;
 using UnityEngine;
@@ -10,7 +10,7 @@ public static class Program {
 		GameObject camera = new GameObject ("Main Camera");
 		camera.tag = "MainCamera";
 		camera.AddComponent<Camera> ().transform.position.z = -10;
-		GameObject game = new GameObject (level == 0 ? "Menu" : "GM");
+		GameObject game = level == 0 ? Place ("Menu", 0, 0, 1) : new GameObject ("GM");
 		if (level == 0) {
 			game.AddComponent<menuScene> ().buttplay = game.AddComponent<Button> ();
 			return;

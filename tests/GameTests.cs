@@ -14,7 +14,7 @@ public class GameTests {
 		PlayerLoop.LoadLevel (level);
 	}
 
-	static void Mouse (bool held, Vector3 at) {
+	static void Mouse (bool held, Vector3 at = default) {
 		Input.leftButtonHeld = held;
 		Input.mousePosition = Camera.main.WorldToScreenPoint (at);
 		PlayerLoop.Frame (0.02f);
@@ -33,6 +33,9 @@ public class GameTests {
 	[Fact]
 	public void TwoPigsDraggedIntoTheFireScore20 () {
 		Load (0);
+		Mouse (true);
+		Assert.Empty (log.ToString ());
+		Mouse (false);
 		Play (13);
 		Assert.Contains ("Gas", log.ToString ());
 		Vector3 fire = GameObject.Find ("Fire").transform.position;
@@ -49,7 +52,9 @@ public class GameTests {
 	[Fact]
 	public void SpawnersBringPigsAtOnceOrAfterTheirDelay () {
 		Load (2);
+		Play (0.02f);
 		Spawners spawner = GameObject.Find ("1").GetComponent<Spawners> ();
+		Assert.InRange (spawner.speed, 1, 3);
 		spawner.speed = 2;
 		spawner.spawn2 ();
 		Assert.Equal ("1", Pigs ().Single ().gameObject.name);

@@ -13,7 +13,7 @@ public class Spawners : MonoBehaviour {
 	 
 	public string area; // utk mencek jika sudah ada atau belum babi di warp 
 	public float timeDelay;
-	public int speed = Random.Range(1,4);
+	public int speed;
 	public bool freeze = true;
 	IEnumerator Delays ()
 	{
@@ -26,6 +26,7 @@ public class Spawners : MonoBehaviour {
 	void Start()
 	{
 		area = gameObject.name;
+		speed = Random.Range (1,4);
 		float waktu = Random.Range (1,5);
 		Invoke ("spawn", waktu); 
 

@@ -7,7 +7,6 @@ public class menuScene : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		buttplay = buttplay.GetComponent<Button>();
-		OnMouseUp ();
 	}
 
 

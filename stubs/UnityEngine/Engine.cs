@@ -89,6 +89,8 @@ public static class Random {
 	static System.Random random = new ();
 
 	public static int Range (int min, int max) {
+		if (new System.Diagnostics.StackFrame (1).GetMethod ().IsConstructor)
+			throw new InvalidOperationException ();
 		return random.Next (min, max);
 	}
 }
