@@ -4,8 +4,8 @@ public class Pig2 : MonoBehaviour {
 
 	public bool bakar;
 
-	private bool monkeyPatch;
-	private bool monkeyPatch2;
+	private bool dragging;
+	private bool offScreen;
 	private bool monkeyPatch3;
 	public bool siap;
 	public float cepat= 2f;
@@ -14,11 +14,11 @@ public class Pig2 : MonoBehaviour {
 
 	{
 
-		if (!monkeyPatch) {
+		if (!dragging) {
 			GameObject spawnRespawn = GameObject.FindGameObjectWithTag ("Level 2 pig" + gameObject.name);
 			spawnRespawn.GetComponent<Spawners>().spawn (); 
 
-			monkeyPatch = true;
+			dragging = true;
 		}
 
 		GetComponent<Collider2D>().enabled = false;
@@ -34,7 +34,7 @@ public class Pig2 : MonoBehaviour {
 	}
 	void OnMouseUp ()
 	{
-		monkeyPatch = false;
+		dragging = false;
 		GetComponent<Collider2D>().enabled = true;
 
 
@@ -47,11 +47,11 @@ public class Pig2 : MonoBehaviour {
 	void Update()
 	{
 		if (gameObject.transform.position.x <= -9 || gameObject.transform.position.x>= 9 ) {
-			if (!monkeyPatch2) {
+			if (!offScreen) {
 				GameObject spawnRespawn2 = GameObject.FindGameObjectWithTag ("Level 2 pig" + gameObject.name);
 				spawnRespawn2.GetComponent<Spawners> ().spawn ();
 
-				monkeyPatch2 = true;
+				offScreen = true;
 				Destroy (gameObject);
 			}
 
