@@ -6,13 +6,12 @@ public class Fire : MonoBehaviour {
 	{
 	
 		Pig1 p1 = collider.gameObject.GetComponent<Pig1> ();
-		WukaStart start = collider.gameObject.GetComponent<WukaStart> ();
 
 		if (p1 != null)
 		{
 
 			
-			if (p1.gameObject.GetComponent<Pig1>().siap == true) {
+			if (p1.siap == true) {
 				GM.instance.JmlScore ();
 				Destroy (p1.gameObject);
             

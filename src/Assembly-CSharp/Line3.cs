@@ -13,7 +13,7 @@ public class Line3 : MonoBehaviour {
 		{
  
 
-			if (p1.gameObject.GetComponent<Pig1> ().siap == true) {
+			if (p1.siap == true) {
 			
 				Destroy (p1.gameObject);
 
