@@ -6,11 +6,11 @@ public class Balik : MonoBehaviour {
 	{
 
 
-		Pig1 kolision = collider.gameObject.GetComponent<Pig1> ();
+		Pig1 p1 = collider.gameObject.GetComponent<Pig1> ();
 
-		if (kolision != null)
+		if (p1 != null)
 		{
-			Man k = kolision.gameObject.GetComponent<Man> ();
+			Man k = p1.gameObject.GetComponent<Man> ();
 
 			if (k.kiri) {
 				k.kiri = false;

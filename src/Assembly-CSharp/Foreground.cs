@@ -6,8 +6,8 @@ public class Foreground : MonoBehaviour {
 	{
 
 
-		Pig1 kolision = collider.gameObject.GetComponent<Pig1> ();
-		if (kolision != null) {
+		Pig1 p1 = collider.gameObject.GetComponent<Pig1> ();
+		if (p1 != null) {
 			gameObject.GetComponent<Rigidbody2D> ().gravityScale = 0;
 			Debug.Log ("Sukses");
 		} else {
